@@ -38,16 +38,48 @@ internal partial class Module1
 	internal static b.Progress.State dh;
 
 	[FixedAddressValueType]
+	internal static bool dj;
+
+	[FixedAddressValueType]
+	internal static bool dl;
+
+	[FixedAddressValueType]
+	internal static int dm;
+
+	[FixedAddressValueType]
+	internal static bool dq;
+
+	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
 	internal static b.h du;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+	internal static uint dw;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitend_app_domain;
+	internal unsafe static void** dx;
+
+	[FixedAddressValueType]
+	internal unsafe static void** dy;
+
+	// The exit lists hold encoded function pointers as void**: Mono cannot compile a pointer to a
+	// function pointer type.
+	[FixedAddressValueType]
+	internal unsafe static void** __onexitbegin_app_domain;
+
+	[FixedAddressValueType]
+	internal unsafe static void** __onexitend_app_domain;
+
+	[FixedAddressValueType]
+	internal static __enative_startup_state __native_startup_state;
+
+	[FixedAddressValueType]
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+
+	[FixedAddressValueType]
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -67,10 +99,10 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void Sleep(uint dwMilliseconds);
 
-	[DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void rv(string p0, Exception t);
+	public static void rv(string p0, Exception t) {
+		throw new InvalidOperationException(p0, t);
+	}
 
 	[DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -82,15 +114,17 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public extern static void rw();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	public extern static void rx(Exception outerException, Exception innerException);
+	public static void rx(Exception outerException, Exception innerException) {
+		string cleanupFailure = innerException != null ? innerException.Message : "an exception of unknown type";
+		throw new InvalidOperationException("The C++ module failed to load, and cleaning up after it failed too: " + cleanupFailure, outerException);
+	}
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	public extern static void ry(EventHandler p0);
+	public static void ry(EventHandler p0) {
+		AppDomain.CurrentDomain.DomainUnload += p0;
+		AppDomain.CurrentDomain.ProcessExit += p0;
+	}
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
@@ -167,6 +201,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
+	[DllImport("qshlp.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void* QSSYS_NewBasic(void* p0, uint p1, int p2);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -184,6 +219,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport("qshlp.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static CqhHardware* sc(CqhHardware* p0);
 
 	[SuppressUnmanagedCodeSecurity]
@@ -463,6 +499,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport("qshlp.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public extern static ulong QSR_GetTickCount();
 
 	[SuppressUnmanagedCodeSecurity]
@@ -519,10 +556,12 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport("qshlp.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void uo(CqhCamera* p0, e_QSR_RESULT eResult, uint nContextID, s_QSD_MoreInfoStartCamera* pMoreInfo);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport("qshlp.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void up(CqhCamera* p0, e_QSR_RESULT eResult, uint nContextID);
 
 	[SuppressUnmanagedCodeSecurity]
@@ -676,6 +715,23 @@ internal partial class Module1
 	public unsafe extern static CqhRTSPClientOverTCP* vu(CqhRTSPClientOverTCP* p0, byte* pIPAddress, s_DebugEntity* pParentDebug, ushort nPortNumber, e_QS_FrameFormat eFormat);
 
 	/// <summary>
+	/// The module's start: LanguageSupport is built on the stack, initializes the module and is
+	/// torn down again whether or not the initialization threw.
+	/// </summary>
+	unsafe static Module1() {
+		b.LanguageSupport languageSupport;
+		mx(&languageSupport);
+		try
+		{
+			mw(&languageSupport);
+		}
+		finally
+		{
+			my(&languageSupport);
+		}
+	}
+
+	/// <summary>
 	/// True when no DLL-main reason is recorded, or when vcclrit has recorded its own reason.
 	/// Otherwise it is true only for reasons other than 0 and 1.
 	/// </summary>
@@ -700,11 +756,31 @@ internal partial class Module1
 		return 0;
 	}
 
+	/// <summary>
+	/// The module has per-process initializers (lz) and native initializers (ma).
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool lz() {
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool ma() {
+		return true;
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool mb() {
 		// Initialization is needed when the current state matches and initialization has not yet
 		// run, or when native startup is still uninitialized.
 		return (lz() && !dj) || (ma() && !dl && __native_startup_state == __enative_startup_state.__uninitialized);
+	}
+
+	/// <summary>
+	/// Initializes the default domain; this module has nothing there but the do-nothing callback.
+	/// </summary>
+	internal unsafe static void mc() {
+		ly(null);
 	}
 
 	internal static void md() {
@@ -746,6 +822,44 @@ internal partial class Module1
 		ry(mu);
 	}
 
+	/// <summary>
+	/// Initializes the module in stages: the default domain when another domain needs it, the
+	/// native part once per process, the per-process part once, then this domain, and last the
+	/// unload registration. Each stage first sets the message that a failure in it reports.
+	/// </summary>
+	internal unsafe static void mq(b.LanguageSupport* t) {
+		bool isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+		if (!isDefaultDomain && mb())
+			ml(t);
+		nb((d*) t, "The C++ module failed to load during native initialization.\n");
+		if (ma() && __native_startup_state == __enative_startup_state.__uninitialized)
+		{
+			__native_startup_state = __enative_startup_state.__initializing;
+			__native_startup_state = __enative_startup_state.__initialized;
+			dq = true;
+		}
+		dl = true;
+		nb((d*) t, "The C++ module failed to load during process initialization.\n");
+		if (lz())
+		{
+			_initatexit_m();
+			dj = true;
+		}
+		nb((d*) t, "The C++ module failed to load during appdomain initialization.\n");
+		_initatexit_app_domain();
+		md();
+		me();
+		mf();
+		mg();
+		mh();
+		mi();
+		mj();
+		cw = isDefaultDomain;
+		ng();
+		db = 1;
+		mp(t);
+	}
+
 	internal static void mr() {
 		_app_exit_callback();
 	}
@@ -765,6 +879,14 @@ internal partial class Module1
 		}
 		dl = false;
 		return 0;
+	}
+
+	/// <summary>
+	/// Uninitializes the default domain, if it was initialized.
+	/// </summary>
+	internal unsafe static void mt() {
+		if (dj || dl)
+			ms(null);
 	}
 
 	/// <summary>
@@ -894,9 +1016,56 @@ internal partial class Module1
 		return (string)gCHandle.Target;
 	}
 
+	/// <summary>
+	/// Makes the at-exit lock: a handle to a new object, kept in du.
+	/// </summary>
+	[DebuggerStepThrough]
+	internal unsafe static void ne() {
+		fixed (b.h* lockHandle = &du)
+			*(int*)lockHandle = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new object())).ToPointer();
+	}
+
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool nf() {
+		fixed (b.h* lockHandle = &du)
+		{
+			ValueType handle = nn(lockHandle);
+			return handle != null && ((GCHandle)handle).IsAllocated;
+		}
+	}
+
 	internal unsafe static void ng() {
 		delegate*<void> oneArg = &nh;
 		_atexit_m_appdomain(oneArg);
+	}
+
+	/// <summary>
+	/// Frees the at-exit lock and clears du.
+	/// </summary>
+	[DebuggerStepThrough]
+	internal unsafe static void nh() {
+		fixed (b.h* lockHandle = &du)
+		{
+			((GCHandle)nn(lockHandle)).Free();
+			*(int*)lockHandle = 0;
+		}
+	}
+
+	/// <summary>
+	/// Runs an encoded exit list once, the last added first, then frees it and leaves both ends at
+	/// the encoded null, so that a second run does nothing.
+	/// </summary>
+	internal unsafe static void ni(ref void** onexitbegin, ref void** onexitend) {
+		void** begin = (void**)_decode_pointer(onexitbegin);
+		void** end = (void**)_decode_pointer(onexitend);
+		if (begin == null)
+			return;
+		onexitbegin = (void**)_encode_pointer(null);
+		onexitend = onexitbegin;
+		while (--end >= begin)
+			((delegate*<void>)_decode_pointer(*end))();
+		Marshal.FreeHGlobal((IntPtr)begin);
 	}
 
 	[DebuggerStepThrough]
@@ -915,7 +1084,7 @@ internal partial class Module1
 		int result = 0;
 		if (nk() == flag) {
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			dx = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			dx = (void**)_encode_pointer(intPtr.ToPointer());
 			dy = dx;
 			dw = 32u;
 			result = 1;
@@ -928,11 +1097,34 @@ internal partial class Module1
 		bool flag = true;
 		if (nk() == flag) {
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitbegin_app_domain = (void**)_encode_pointer(intPtr.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
 		return 1;
+	}
+
+	/// <summary>
+	/// Adds fn, encoded, at the end of this domain's exit list. Returns 0, or -1 when the list is
+	/// missing or full.
+	/// </summary>
+	internal unsafe static int _atexit_m_appdomain(delegate*<void> fn) {
+		void** begin = (void**)_decode_pointer(__onexitbegin_app_domain);
+		void** end = (void**)_decode_pointer(__onexitend_app_domain);
+		if (begin == null || end - begin >= __exit_list_size_app_domain)
+			return -1;
+		*end = (delegate*<void>)_encode_pointer(fn);
+		__onexitbegin_app_domain = (void**)_encode_pointer(begin);
+		__onexitend_app_domain = (void**)_encode_pointer(end + 1);
+		return 0;
+	}
+
+	internal unsafe static void _app_exit_callback() {
+		ni(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+	}
+
+	internal unsafe static void _exit_callback() {
+		ni(ref dx, ref dy);
 	}
 
 	[DebuggerStepThrough]
@@ -1005,6 +1197,14 @@ internal partial class Module1
 
 	internal unsafe static e_QSR_RESULT og(CqhVivotek* t, int bEnableFPS, uint nNumOfDevices, s_QS_FPSDevice* aFpsDevice, uint nContextID) {
 		return e_QSR_RESULT.QSR_RESULT_PENDING;
+	}
+
+	/// <summary>
+	/// The CqhVivotek constructor: runs the CqhHardware base constructor on the object.
+	/// </summary>
+	internal unsafe static CqhVivotek* oh(CqhVivotek* t) {
+		sc((CqhHardware*)t);
+		return t;
 	}
 
 	/// <summary>
@@ -1135,6 +1335,19 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// The CqhVivotekHttpClient constructor: stores the camera's port, address, user name,
+	/// password and timeout in milliseconds where the requests read them.
+	/// </summary>
+	internal unsafe static CqhVivotekHttpClient* px(CqhVivotekHttpClient* t, sbyte* pIPAddress, int nPort, sbyte* pUserName, sbyte* pPassword, int nTimeout) {
+		*(int*)((nint)t + 4) = nPort;
+		strcpy_s((sbyte*)((nint)t + 8), 16u, pIPAddress);
+		strcpy_s((sbyte*)((nint)t + 24), 256u, pUserName);
+		strcpy_s((sbyte*)((nint)t + 280), 256u, pPassword);
+		*(int*)((nint)t + 536) = nTimeout;
+		return t;
+	}
+
+	/// <summary>
 	/// Builds an authenticated GET to the camera and returns the response, or null when the request
 	/// throws; the exception text goes to the debug log rather than to the caller, so callers must
 	/// check for null.
@@ -1181,6 +1394,52 @@ internal partial class Module1
 			return true;
 		}
 		return false;
+	}
+
+	/// <summary>
+	/// The debug log.
+	/// </summary>
+	internal unsafe static void qa(CqhVivotekHttpClient* t, string sFunction, string sMessage, s_DebugEntity* pDebugEntity) {
+		Trace.WriteLine(sFunction + ": " + sMessage);
+	}
+
+	/// <summary>
+	/// Sends a command to the camera, trying 1 + nRetries times, and reads the whole reply into
+	/// sValue. The response, its stream and the reader are closed and their holders freed on every
+	/// path.
+	/// </summary>
+	internal unsafe static e_QSR_RESULT qb(CqhVivotekHttpClient* t, string sCommand, ref string sValue, int nRetries, [MarshalAs(UnmanagedType.U1)] bool bTracing) {
+		for (int i = 0; i <= nRetries; i++)
+		{
+			HttpWebResponse response = py(t, sCommand, null);
+			if (response == null)
+				continue;
+			bx responseHolder;
+			bz streamHolder;
+			ca readerHolder;
+			qs(&responseHolder, response);
+			qt(&streamHolder);
+			qu(&readerHolder);
+			try
+			{
+				qy(&streamHolder, qw(&responseHolder).GetResponseStream());
+				rc(&readerHolder, new StreamReader(qz(&streamHolder)));
+				sValue = rd(&readerHolder).ReadToEnd();
+			}
+			finally
+			{
+				rd(&readerHolder)?.Close();
+				qz(&streamHolder)?.Close();
+				qw(&responseHolder).Close();
+				rb(&readerHolder);
+				qx(&streamHolder);
+				qv(&responseHolder);
+			}
+			if (bTracing)
+				qa(t, sCommand, sValue, null);
+			return e_QSR_RESULT.QSR_RESULT_OK;
+		}
+		return e_QSR_RESULT.QSR_RESULT_ERROR;
 	}
 
 	/// <summary>
@@ -1325,6 +1584,29 @@ internal partial class Module1
 			return 130;
 		}
 		return 131;
+	}
+
+	/// <summary>
+	/// The holders' constructors: bx allocates its handle with the response; bz and ca allocate an
+	/// empty handle that qy and rc set.
+	/// </summary>
+	[DebuggerStepThrough]
+	internal unsafe static bx* qs(bx* t, HttpWebResponse value) {
+		IntPtr handle = (IntPtr)GCHandle.Alloc(value);
+		*(int*)t = (int)handle.ToPointer();
+		return t;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static bz* qt(bz* t) {
+		mz((d*) t);
+		return t;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static ca* qu(ca* t) {
+		mz((d*) t);
+		return t;
 	}
 
 	[DebuggerStepThrough]

@@ -1,0 +1,10 @@
+internal struct CqhHardware
+{
+	internal struct Message
+	{
+	}
+
+	internal enum EventHandlerPriorities
+	{
+	}
+}

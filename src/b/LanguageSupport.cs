@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+namespace b
+{
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct LanguageSupport
+	{
+	}
+}

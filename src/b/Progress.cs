@@ -1,0 +1,10 @@
+namespace b
+{
+	internal struct Progress
+	{
+		internal enum State
+		{
+			Ready
+		}
+	}
+}

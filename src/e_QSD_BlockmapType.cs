@@ -1,0 +1,3 @@
+internal enum e_QSD_BlockmapType
+{
+}

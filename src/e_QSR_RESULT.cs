@@ -1,0 +1,6 @@
+internal enum e_QSR_RESULT
+{
+	QSR_RESULT_OK = 0,
+	QSR_RESULT_ERROR,
+	QSR_RESULT_PENDING
+}

@@ -1,0 +1,3 @@
+internal enum e_QS_CameraSystem
+{
+}

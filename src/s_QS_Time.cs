@@ -1,0 +1,3 @@
+internal struct s_QS_Time
+{
+}

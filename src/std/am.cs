@@ -1,0 +1,9 @@
+namespace std
+{
+	internal struct am
+	{
+		internal struct _Node
+		{
+		}
+	}
+}
