@@ -1113,7 +1113,7 @@ internal partial class Module1
 		void** end = (void**)_decode_pointer(__onexitend_app_domain);
 		if (begin == null || end - begin >= __exit_list_size_app_domain)
 			return -1;
-		*end = (delegate*<void>)_encode_pointer(fn);
+		*end = _encode_pointer(fn);
 		__onexitbegin_app_domain = (void**)_encode_pointer(begin);
 		__onexitend_app_domain = (void**)_encode_pointer(end + 1);
 		return 0;
