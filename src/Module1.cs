@@ -20,22 +20,22 @@ internal partial class Module1
 	internal static int cr;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State cu;
+	internal static CrtImplementationDetails.Progress.State cu;
 
 	[FixedAddressValueType]
 	internal static bool cw;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State cz;
+	internal static CrtImplementationDetails.Progress.State cz;
 
 	[FixedAddressValueType]
 	internal static int db;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State de;
+	internal static CrtImplementationDetails.Progress.State de;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State dh;
+	internal static CrtImplementationDetails.Progress.State dh;
 
 	[FixedAddressValueType]
 	internal static bool dj;
@@ -53,7 +53,7 @@ internal partial class Module1
 	internal static uint __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
-	internal static b.h du;
+	internal static CrtImplementationDetails.LockHandle du;
 
 	[FixedAddressValueType]
 	internal static uint dw;
@@ -719,7 +719,7 @@ internal partial class Module1
 	/// torn down again whether or not the initialization threw.
 	/// </summary>
 	unsafe static Module1() {
-		b.LanguageSupport languageSupport;
+		CrtImplementationDetails.LanguageSupport languageSupport;
 		mx(&languageSupport);
 		try
 		{
@@ -796,29 +796,29 @@ internal partial class Module1
 	}
 
 	internal static void mg() {
-		de = b.Progress.State.Ready;
+		de = CrtImplementationDetails.Progress.State.Ready;
 	}
 
 	internal static void mh() {
-		cz = b.Progress.State.Ready;
+		cz = CrtImplementationDetails.Progress.State.Ready;
 	}
 
 	internal static void mi() {
-		dh = b.Progress.State.Ready;
+		dh = CrtImplementationDetails.Progress.State.Ready;
 	}
 
 	internal static void mj() {
-		cu = b.Progress.State.Ready;
+		cu = CrtImplementationDetails.Progress.State.Ready;
 	}
 
-	internal unsafe static void ml(b.LanguageSupport* t) {
-		nb((d*) t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+	internal unsafe static void ml(CrtImplementationDetails.LanguageSupport* t) {
+		nb((GcrootString*) t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		mc();
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void mp(b.LanguageSupport* t) {
-		nb((d*) t, "The C++ module failed to load during registration for the unload events.\n");
+	internal unsafe static void mp(CrtImplementationDetails.LanguageSupport* t) {
+		nb((GcrootString*) t, "The C++ module failed to load during registration for the unload events.\n");
 		ry(mu);
 	}
 
@@ -827,11 +827,11 @@ internal partial class Module1
 	/// native part once per process, the per-process part once, then this domain, and last the
 	/// unload registration. Each stage first sets the message that a failure in it reports.
 	/// </summary>
-	internal unsafe static void mq(b.LanguageSupport* t) {
+	internal unsafe static void mq(CrtImplementationDetails.LanguageSupport* t) {
 		bool isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (!isDefaultDomain && mb())
 			ml(t);
-		nb((d*) t, "The C++ module failed to load during native initialization.\n");
+		nb((GcrootString*) t, "The C++ module failed to load during native initialization.\n");
 		if (ma() && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			__native_startup_state = __enative_startup_state.__initializing;
@@ -839,13 +839,13 @@ internal partial class Module1
 			dq = true;
 		}
 		dl = true;
-		nb((d*) t, "The C++ module failed to load during process initialization.\n");
+		nb((GcrootString*) t, "The C++ module failed to load during process initialization.\n");
 		if (lz())
 		{
 			_initatexit_m();
 			dj = true;
 		}
-		nb((d*) t, "The C++ module failed to load during appdomain initialization.\n");
+		nb((GcrootString*) t, "The C++ module failed to load during appdomain initialization.\n");
 		_initatexit_app_domain();
 		md();
 		me();
@@ -914,7 +914,7 @@ internal partial class Module1
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal unsafe static void mv(b.LanguageSupport* t, Exception innerException) {
+	internal unsafe static void mv(CrtImplementationDetails.LanguageSupport* t, Exception innerException) {
 		try
 		{
 			bool lastDomain = Interlocked.Decrement(ref dm) == 0;
@@ -939,13 +939,13 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void mw(b.LanguageSupport* t) {
+	internal unsafe static void mw(CrtImplementationDetails.LanguageSupport* t) {
 		bool initialized = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
 			// The failure message is set first so any later error reports this text.
-			nb((d*) t, "The C++ module failed to load.\n");
+			nb((GcrootString*) t, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -963,23 +963,23 @@ internal partial class Module1
 				mv(t, ex);
 			// After undoing the count, the stored message and the exception are handed to the
 			// native failure routine.
-			rv(nc((d*) t), ex);
+			rv(nc((GcrootString*) t), ex);
 		}
 		catch
 		{
 			if (initialized)
 				mv(t, null);
-			rv(nc((d*) t), (Exception) null);
+			rv(nc((GcrootString*) t), (Exception) null);
 		}
 	}
 
-	internal unsafe static b.LanguageSupport* mx(b.LanguageSupport* t) {
-		mz((d*) t);
+	internal unsafe static CrtImplementationDetails.LanguageSupport* mx(CrtImplementationDetails.LanguageSupport* t) {
+		mz((GcrootString*) t);
 		return t;
 	}
 
-	internal unsafe static void my(b.LanguageSupport* t) {
-		na((d*) t);
+	internal unsafe static void my(CrtImplementationDetails.LanguageSupport* t) {
+		na((GcrootString*) t);
 	}
 
 	/// <summary>
@@ -987,7 +987,7 @@ internal partial class Module1
 	/// The later get/set/free helpers read that word back, so it must be called before them.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static d* mz(d* t) {
+	internal unsafe static GcrootString* mz(GcrootString* t) {
 		IntPtr zero = IntPtr.Zero;
 		zero = (IntPtr)GCHandle.Alloc(null);
 		*(int*)t = (int)zero.ToPointer();
@@ -995,7 +995,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void na(d* t) {
+	internal unsafe static void na(GcrootString* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
@@ -1003,14 +1003,14 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static d* nb(d* t, string value) {
+	internal unsafe static GcrootString* nb(GcrootString* t, string value) {
 		IntPtr value2 = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value2;
 		gCHandle.Target = value;
 		return t;
 	}
 
-	internal unsafe static string nc(d* t) {
+	internal unsafe static string nc(GcrootString* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (string)gCHandle.Target;
@@ -1021,14 +1021,14 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	internal unsafe static void ne() {
-		fixed (b.h* lockHandle = &du)
+		fixed (CrtImplementationDetails.LockHandle* lockHandle = &du)
 			*(int*)lockHandle = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new object())).ToPointer();
 	}
 
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool nf() {
-		fixed (b.h* lockHandle = &du)
+		fixed (CrtImplementationDetails.LockHandle* lockHandle = &du)
 		{
 			ValueType handle = nn(lockHandle);
 			return handle != null && ((GCHandle)handle).IsAllocated;
@@ -1045,7 +1045,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	internal unsafe static void nh() {
-		fixed (b.h* lockHandle = &du)
+		fixed (CrtImplementationDetails.LockHandle* lockHandle = &du)
 		{
 			((GCHandle)nn(lockHandle)).Free();
 			*(int*)lockHandle = 0;
@@ -1128,7 +1128,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static ValueType nn(b.h* t) {
+	internal unsafe static ValueType nn(CrtImplementationDetails.LockHandle* t) {
 		uint num = *(uint*)t;
 		if (num != 0)
 		{
@@ -1140,7 +1140,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	internal static ModuleHandle np() {
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>
@@ -1414,9 +1414,9 @@ internal partial class Module1
 			HttpWebResponse response = py(t, sCommand, null);
 			if (response == null)
 				continue;
-			bx responseHolder;
-			bz streamHolder;
-			ca readerHolder;
+			GcrootHttpWebResponse responseHolder;
+			GcrootStream streamHolder;
+			GcrootStreamReader readerHolder;
 			qs(&responseHolder, response);
 			qt(&streamHolder);
 			qu(&readerHolder);
@@ -1587,30 +1587,30 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The holders' constructors: bx allocates its handle with the response; bz and ca allocate an
-	/// empty handle that qy and rc set.
+	/// The holders' constructors: GcrootHttpWebResponse allocates its handle with the response;
+	/// GcrootStream and GcrootStreamReader allocate an empty handle that qy and rc set.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static bx* qs(bx* t, HttpWebResponse value) {
+	internal unsafe static GcrootHttpWebResponse* qs(GcrootHttpWebResponse* t, HttpWebResponse value) {
 		IntPtr handle = (IntPtr)GCHandle.Alloc(value);
 		*(int*)t = (int)handle.ToPointer();
 		return t;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static bz* qt(bz* t) {
-		mz((d*) t);
+	internal unsafe static GcrootStream* qt(GcrootStream* t) {
+		mz((GcrootString*) t);
 		return t;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static ca* qu(ca* t) {
-		mz((d*) t);
+	internal unsafe static GcrootStreamReader* qu(GcrootStreamReader* t) {
+		mz((GcrootString*) t);
 		return t;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void qv(bx* t) {
+	internal unsafe static void qv(GcrootHttpWebResponse* t) {
 		// The first 32-bit word holds a GCHandle; it is freed and then zeroed.
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
@@ -1618,14 +1618,14 @@ internal partial class Module1
 		*(int*)t = 0;
 	}
 
-	internal unsafe static HttpWebResponse qw(bx* t) {
+	internal unsafe static HttpWebResponse qw(GcrootHttpWebResponse* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (HttpWebResponse)gCHandle.Target;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void qx(bz* t) {
+	internal unsafe static void qx(GcrootStream* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
@@ -1633,27 +1633,27 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static bz* qy(bz* t, Stream value) {
+	internal unsafe static GcrootStream* qy(GcrootStream* t, Stream value) {
 		IntPtr value2 = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value2;
 		gCHandle.Target = value;
 		return t;
 	}
 
-	internal unsafe static Stream qz(bz* t) {
+	internal unsafe static Stream qz(GcrootStream* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (Stream)gCHandle.Target;
 	}
 
-	internal unsafe static Stream ra(bz* t) {
+	internal unsafe static Stream ra(GcrootStream* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (Stream)gCHandle.Target;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void rb(ca* t) {
+	internal unsafe static void rb(GcrootStreamReader* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
@@ -1661,14 +1661,14 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static ca* rc(ca* t, StreamReader value) {
+	internal unsafe static GcrootStreamReader* rc(GcrootStreamReader* t, StreamReader value) {
 		IntPtr value2 = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value2;
 		gCHandle.Target = value;
 		return t;
 	}
 
-	internal unsafe static StreamReader rd(ca* t) {
+	internal unsafe static StreamReader rd(GcrootStreamReader* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (StreamReader)gCHandle.Target;

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct LanguageSupport

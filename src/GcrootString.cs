@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct d
+internal struct GcrootString
 {
 }
