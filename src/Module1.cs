@@ -812,13 +812,13 @@ internal partial class Module1
 	}
 
 	internal unsafe static void ml(CrtImplementationDetails.LanguageSupport* t) {
-		nb((GcrootString*) t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		AssignGcroot((GcrootString*) t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		mc();
 	}
 
 	[DebuggerStepThrough]
 	internal unsafe static void mp(CrtImplementationDetails.LanguageSupport* t) {
-		nb((GcrootString*) t, "The C++ module failed to load during registration for the unload events.\n");
+		AssignGcroot((GcrootString*) t, "The C++ module failed to load during registration for the unload events.\n");
 		ry(mu);
 	}
 
@@ -831,7 +831,7 @@ internal partial class Module1
 		bool isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (!isDefaultDomain && mb())
 			ml(t);
-		nb((GcrootString*) t, "The C++ module failed to load during native initialization.\n");
+		AssignGcroot((GcrootString*) t, "The C++ module failed to load during native initialization.\n");
 		if (ma() && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			__native_startup_state = __enative_startup_state.__initializing;
@@ -839,13 +839,13 @@ internal partial class Module1
 			dq = true;
 		}
 		dl = true;
-		nb((GcrootString*) t, "The C++ module failed to load during process initialization.\n");
+		AssignGcroot((GcrootString*) t, "The C++ module failed to load during process initialization.\n");
 		if (lz())
 		{
 			_initatexit_m();
 			dj = true;
 		}
-		nb((GcrootString*) t, "The C++ module failed to load during appdomain initialization.\n");
+		AssignGcroot((GcrootString*) t, "The C++ module failed to load during appdomain initialization.\n");
 		_initatexit_app_domain();
 		md();
 		me();
@@ -945,7 +945,7 @@ internal partial class Module1
 		try
 		{
 			// The failure message is set first so any later error reports this text.
-			nb((GcrootString*) t, "The C++ module failed to load.\n");
+			AssignGcroot((GcrootString*) t, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -963,23 +963,23 @@ internal partial class Module1
 				mv(t, ex);
 			// After undoing the count, the stored message and the exception are handed to the
 			// native failure routine.
-			rv(nc((GcrootString*) t), ex);
+			rv(GetGcroot((GcrootString*) t), ex);
 		}
 		catch
 		{
 			if (initialized)
 				mv(t, null);
-			rv(nc((GcrootString*) t), (Exception) null);
+			rv(GetGcroot((GcrootString*) t), (Exception) null);
 		}
 	}
 
 	internal unsafe static CrtImplementationDetails.LanguageSupport* mx(CrtImplementationDetails.LanguageSupport* t) {
-		mz((GcrootString*) t);
+		ConstructGcroot((GcrootString*) t);
 		return t;
 	}
 
 	internal unsafe static void my(CrtImplementationDetails.LanguageSupport* t) {
-		na((GcrootString*) t);
+		DestructGcroot((GcrootString*) t);
 	}
 
 	/// <summary>
@@ -987,7 +987,7 @@ internal partial class Module1
 	/// The later get/set/free helpers read that word back, so it must be called before them.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static GcrootString* mz(GcrootString* t) {
+	internal unsafe static GcrootString* ConstructGcroot(GcrootString* t) {
 		IntPtr zero = IntPtr.Zero;
 		zero = (IntPtr)GCHandle.Alloc(null);
 		*(int*)t = (int)zero.ToPointer();
@@ -995,7 +995,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void na(GcrootString* t) {
+	internal unsafe static void DestructGcroot(GcrootString* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
@@ -1003,14 +1003,14 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static GcrootString* nb(GcrootString* t, string value) {
+	internal unsafe static GcrootString* AssignGcroot(GcrootString* t, string value) {
 		IntPtr value2 = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value2;
 		gCHandle.Target = value;
 		return t;
 	}
 
-	internal unsafe static string nc(GcrootString* t) {
+	internal unsafe static string GetGcroot(GcrootString* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (string)gCHandle.Target;
@@ -1417,23 +1417,23 @@ internal partial class Module1
 			GcrootHttpWebResponse responseHolder;
 			GcrootStream streamHolder;
 			GcrootStreamReader readerHolder;
-			qs(&responseHolder, response);
-			qt(&streamHolder);
-			qu(&readerHolder);
+			ConstructGcroot(&responseHolder, response);
+			ConstructGcroot(&streamHolder);
+			ConstructGcroot(&readerHolder);
 			try
 			{
-				qy(&streamHolder, qw(&responseHolder).GetResponseStream());
-				rc(&readerHolder, new StreamReader(qz(&streamHolder)));
-				sValue = rd(&readerHolder).ReadToEnd();
+				AssignGcroot(&streamHolder, GetGcroot(&responseHolder).GetResponseStream());
+				AssignGcroot(&readerHolder, new StreamReader(GetGcroot(&streamHolder)));
+				sValue = GetGcroot(&readerHolder).ReadToEnd();
 			}
 			finally
 			{
-				rd(&readerHolder)?.Close();
-				qz(&streamHolder)?.Close();
-				qw(&responseHolder).Close();
-				rb(&readerHolder);
-				qx(&streamHolder);
-				qv(&responseHolder);
+				GetGcroot(&readerHolder)?.Close();
+				GetGcroot(&streamHolder)?.Close();
+				GetGcroot(&responseHolder).Close();
+				DestructGcroot(&readerHolder);
+				DestructGcroot(&streamHolder);
+				DestructGcroot(&responseHolder);
 			}
 			if (bTracing)
 				qa(t, sCommand, sValue, null);
@@ -1588,29 +1588,29 @@ internal partial class Module1
 
 	/// <summary>
 	/// The holders' constructors: GcrootHttpWebResponse allocates its handle with the response;
-	/// GcrootStream and GcrootStreamReader allocate an empty handle that qy and rc set.
+	/// GcrootStream and GcrootStreamReader allocate an empty handle that AssignGcroot sets.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static GcrootHttpWebResponse* qs(GcrootHttpWebResponse* t, HttpWebResponse value) {
+	internal unsafe static GcrootHttpWebResponse* ConstructGcroot(GcrootHttpWebResponse* t, HttpWebResponse value) {
 		IntPtr handle = (IntPtr)GCHandle.Alloc(value);
 		*(int*)t = (int)handle.ToPointer();
 		return t;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static GcrootStream* qt(GcrootStream* t) {
-		mz((GcrootString*) t);
+	internal unsafe static GcrootStream* ConstructGcroot(GcrootStream* t) {
+		ConstructGcroot((GcrootString*) t);
 		return t;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static GcrootStreamReader* qu(GcrootStreamReader* t) {
-		mz((GcrootString*) t);
+	internal unsafe static GcrootStreamReader* ConstructGcroot(GcrootStreamReader* t) {
+		ConstructGcroot((GcrootString*) t);
 		return t;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void qv(GcrootHttpWebResponse* t) {
+	internal unsafe static void DestructGcroot(GcrootHttpWebResponse* t) {
 		// The first 32-bit word holds a GCHandle; it is freed and then zeroed.
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
@@ -1618,14 +1618,14 @@ internal partial class Module1
 		*(int*)t = 0;
 	}
 
-	internal unsafe static HttpWebResponse qw(GcrootHttpWebResponse* t) {
+	internal unsafe static HttpWebResponse GetGcroot(GcrootHttpWebResponse* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (HttpWebResponse)gCHandle.Target;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void qx(GcrootStream* t) {
+	internal unsafe static void DestructGcroot(GcrootStream* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
@@ -1633,14 +1633,14 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static GcrootStream* qy(GcrootStream* t, Stream value) {
+	internal unsafe static GcrootStream* AssignGcroot(GcrootStream* t, Stream value) {
 		IntPtr value2 = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value2;
 		gCHandle.Target = value;
 		return t;
 	}
 
-	internal unsafe static Stream qz(GcrootStream* t) {
+	internal unsafe static Stream GetGcroot(GcrootStream* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (Stream)gCHandle.Target;
@@ -1653,7 +1653,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void rb(GcrootStreamReader* t) {
+	internal unsafe static void DestructGcroot(GcrootStreamReader* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
@@ -1661,14 +1661,14 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static GcrootStreamReader* rc(GcrootStreamReader* t, StreamReader value) {
+	internal unsafe static GcrootStreamReader* AssignGcroot(GcrootStreamReader* t, StreamReader value) {
 		IntPtr value2 = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value2;
 		gCHandle.Target = value;
 		return t;
 	}
 
-	internal unsafe static StreamReader rd(GcrootStreamReader* t) {
+	internal unsafe static StreamReader GetGcroot(GcrootStreamReader* t) {
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
 		return (StreamReader)gCHandle.Target;
