@@ -17,19 +17,19 @@ using Microsoft.VisualC;
 internal partial class Module1
 {
 	[FixedAddressValueType]
-	internal static int cr;
+	internal static int Uninitialized;
 
 	[FixedAddressValueType]
 	internal static CrtImplementationDetails.Progress.State cu;
 
 	[FixedAddressValueType]
-	internal static bool cw;
+	internal static bool IsDefaultDomain;
 
 	[FixedAddressValueType]
 	internal static CrtImplementationDetails.Progress.State cz;
 
 	[FixedAddressValueType]
-	internal static int db;
+	internal static int Initialized;
 
 	[FixedAddressValueType]
 	internal static CrtImplementationDetails.Progress.State de;
@@ -38,31 +38,31 @@ internal partial class Module1
 	internal static CrtImplementationDetails.Progress.State dh;
 
 	[FixedAddressValueType]
-	internal static bool dj;
+	internal static bool InitializedPerProcess;
 
 	[FixedAddressValueType]
-	internal static bool dl;
+	internal static bool InitializedNative;
 
 	[FixedAddressValueType]
-	internal static int dm;
+	internal static int DomainCount;
 
 	[FixedAddressValueType]
-	internal static bool dq;
+	internal static bool NativeStartedByModule;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
-	internal static CrtImplementationDetails.LockHandle du;
+	internal static CrtImplementationDetails.LockHandle AtExitLock;
 
 	[FixedAddressValueType]
-	internal static uint dw;
+	internal static uint __exit_list_size;
 
 	[FixedAddressValueType]
-	internal unsafe static void** dx;
+	internal unsafe static void** __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal unsafe static void** dy;
+	internal unsafe static void** __onexitend_m;
 
 	// The exit lists hold encoded function pointers as void**: Mono cannot compile a pointer to a
 	// function pointer type.
@@ -100,14 +100,14 @@ internal partial class Module1
 	public extern static void Sleep(uint dwMilliseconds);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static void rv(string p0, Exception t) {
-		throw new InvalidOperationException(p0, t);
+	public static void ThrowModuleLoadException(string message, Exception innerException) {
+		throw new InvalidOperationException(message, innerException);
 	}
 
 	[DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void rv(string p0);
+	public extern static void ThrowModuleLoadException(string p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
@@ -115,15 +115,15 @@ internal partial class Module1
 	public extern static void rw();
 
 	[SuppressUnmanagedCodeSecurity]
-	public static void rx(Exception outerException, Exception innerException) {
+	public static void ThrowNestedModuleLoadException(Exception outerException, Exception innerException) {
 		string cleanupFailure = innerException != null ? innerException.Message : "an exception of unknown type";
 		throw new InvalidOperationException("The C++ module failed to load, and cleaning up after it failed too: " + cleanupFailure, outerException);
 	}
 
 	[SuppressUnmanagedCodeSecurity]
-	public static void ry(EventHandler p0) {
-		AppDomain.CurrentDomain.DomainUnload += p0;
-		AppDomain.CurrentDomain.ProcessExit += p0;
+	public static void RegisterModuleUninitializer(EventHandler handler) {
+		AppDomain.CurrentDomain.DomainUnload += handler;
+		AppDomain.CurrentDomain.ProcessExit += handler;
 	}
 
 	[SuppressUnmanagedCodeSecurity]
@@ -720,14 +720,14 @@ internal partial class Module1
 	/// </summary>
 	unsafe static Module1() {
 		CrtImplementationDetails.LanguageSupport languageSupport;
-		mx(&languageSupport);
+		ConstructLanguageSupport(&languageSupport);
 		try
 		{
-			mw(&languageSupport);
+			LoadModule(&languageSupport);
 		}
 		finally
 		{
-			my(&languageSupport);
+			DestructLanguageSupport(&languageSupport);
 		}
 	}
 
@@ -736,7 +736,7 @@ internal partial class Module1
 	/// Otherwise it is true only for reasons other than 0 and 1.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool lx()
+	internal static bool IsSafeForManagedCode()
 	{
 		bool dllMainReasonSet;
 		if (__native_dllmain_reason == uint.MaxValue)
@@ -750,49 +750,49 @@ internal partial class Module1
 		return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
 	}
 
-	internal unsafe static int ly(void* cookie)
+	internal unsafe static int DoNothing(void* cookie)
 	{
 		GC.KeepAlive((object)int.MaxValue);
 		return 0;
 	}
 
 	/// <summary>
-	/// The module has per-process initializers (lz) and native initializers (ma).
+	/// The module has per-process initializers (HasPerProcess) and native initializers (HasNative).
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool lz() {
+	internal static bool HasPerProcess() {
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ma() {
+	internal static bool HasNative() {
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool mb() {
+	internal static bool NeedsInitialization() {
 		// Initialization is needed when the current state matches and initialization has not yet
 		// run, or when native startup is still uninitialized.
-		return (lz() && !dj) || (ma() && !dl && __native_startup_state == __enative_startup_state.__uninitialized);
+		return (HasPerProcess() && !InitializedPerProcess) || (HasNative() && !InitializedNative && __native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	/// <summary>
 	/// Initializes the default domain; this module has nothing there but the do-nothing callback.
 	/// </summary>
-	internal unsafe static void mc() {
-		ly(null);
+	internal unsafe static void InitializeDefaultDomain() {
+		DoNothing(null);
 	}
 
-	internal static void md() {
-		db = 0;
+	internal static void ResetInitialized() {
+		Initialized = 0;
 	}
 
-	internal static void me() {
-		cr = 0;
+	internal static void ResetUninitialized() {
+		Uninitialized = 0;
 	}
 
-	internal static void mf() {
-		cw = false;
+	internal static void ResetIsDefaultDomain() {
+		IsDefaultDomain = false;
 	}
 
 	internal static void mg() {
@@ -811,15 +811,15 @@ internal partial class Module1
 		cu = CrtImplementationDetails.Progress.State.Ready;
 	}
 
-	internal unsafe static void ml(CrtImplementationDetails.LanguageSupport* t) {
+	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* t) {
 		AssignGcroot((GcrootString*) t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		mc();
+		InitializeDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void mp(CrtImplementationDetails.LanguageSupport* t) {
+	internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* t) {
 		AssignGcroot((GcrootString*) t, "The C++ module failed to load during registration for the unload events.\n");
-		ry(mu);
+		RegisterModuleUninitializer(DomainUnload);
 	}
 
 	/// <summary>
@@ -827,85 +827,86 @@ internal partial class Module1
 	/// native part once per process, the per-process part once, then this domain, and last the
 	/// unload registration. Each stage first sets the message that a failure in it reports.
 	/// </summary>
-	internal unsafe static void mq(CrtImplementationDetails.LanguageSupport* t) {
+	internal unsafe static void InitializeModule(CrtImplementationDetails.LanguageSupport* t) {
 		bool isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
-		if (!isDefaultDomain && mb())
-			ml(t);
+		if (!isDefaultDomain && NeedsInitialization())
+			InitializeDefaultAppDomain(t);
 		AssignGcroot((GcrootString*) t, "The C++ module failed to load during native initialization.\n");
-		if (ma() && __native_startup_state == __enative_startup_state.__uninitialized)
+		if (HasNative() && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			__native_startup_state = __enative_startup_state.__initializing;
 			__native_startup_state = __enative_startup_state.__initialized;
-			dq = true;
+			NativeStartedByModule = true;
 		}
-		dl = true;
+		InitializedNative = true;
 		AssignGcroot((GcrootString*) t, "The C++ module failed to load during process initialization.\n");
-		if (lz())
+		if (HasPerProcess())
 		{
 			_initatexit_m();
-			dj = true;
+			InitializedPerProcess = true;
 		}
 		AssignGcroot((GcrootString*) t, "The C++ module failed to load during appdomain initialization.\n");
 		_initatexit_app_domain();
-		md();
-		me();
-		mf();
+		ResetInitialized();
+		ResetUninitialized();
+		ResetIsDefaultDomain();
 		mg();
 		mh();
 		mi();
 		mj();
-		cw = isDefaultDomain;
-		ng();
-		db = 1;
-		mp(t);
+		IsDefaultDomain = isDefaultDomain;
+		RegisterAtExitLockRelease();
+		Initialized = 1;
+		InitializeUninitializer(t);
 	}
 
-	internal static void mr() {
+	internal static void UninitializeAppDomain() {
 		_app_exit_callback();
 	}
 
 	/// <summary>
 	/// Runs the exit callbacks and clears the init flags. The C runtime is shut down and the
-	/// startup state reset only if this module started it (dq).
+	/// startup state reset only if this module started it (NativeStartedByModule).
 	/// </summary>
-	internal unsafe static int ms(void* cookie) {
+	internal unsafe static int UninitializeDefaultDomainCallback(void* cookie) {
 		_exit_callback();
-		dj = false;
-		if (dq)
+		InitializedPerProcess = false;
+		if (NativeStartedByModule)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			dq = false;
+			NativeStartedByModule = false;
 		}
-		dl = false;
+		InitializedNative = false;
 		return 0;
 	}
 
 	/// <summary>
 	/// Uninitializes the default domain, if it was initialized.
 	/// </summary>
-	internal unsafe static void mt() {
-		if (dj || dl)
-			ms(null);
+	internal unsafe static void UninitializeDefaultDomain() {
+		if (InitializedPerProcess || InitializedNative)
+			UninitializeDefaultDomainCallback(null);
 	}
 
 	/// <summary>
-	/// Handles domain unload. It runs nothing unless initialization completed (db nonzero), and the
-	/// exchange on cr makes only the first caller continue, so a repeat unload event does nothing.
+	/// Handles domain unload. It runs nothing unless initialization completed (Initialized nonzero),
+	/// and the exchange on Uninitialized makes only the first caller continue, so a repeat unload
+	/// event does nothing.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[PrePrepareMethod]
-	internal static void mu(object source, EventArgs arguments) {
-		if (db == 0)
+	internal static void DomainUnload(object source, EventArgs arguments) {
+		if (Initialized == 0)
 			return;
-		if (Interlocked.Exchange(ref cr, 1) != 0)
+		if (Interlocked.Exchange(ref Uninitialized, 1) != 0)
 			return;
 		// The decrement of the live-domain count happens before the exit callbacks; only the call
 		// that brings it to zero runs process-level teardown.
-		bool lastDomain = Interlocked.Decrement(ref dm) == 0;
+		bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
 		_app_exit_callback();
 		if (lastDomain)
-			mt();
+			UninitializeDefaultDomain();
 	}
 
 	/// <summary>
@@ -914,21 +915,21 @@ internal partial class Module1
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal unsafe static void mv(CrtImplementationDetails.LanguageSupport* t, Exception innerException) {
+	internal unsafe static void CleanupFailedLoad(CrtImplementationDetails.LanguageSupport* t, Exception innerException) {
 		try
 		{
-			bool lastDomain = Interlocked.Decrement(ref dm) == 0;
-			mr();
+			bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
+			UninitializeAppDomain();
 			if (lastDomain)
-				mt();
+				UninitializeDefaultDomain();
 		}
 		catch (Exception ex)
 		{
-			rx(innerException, ex);
+			ThrowNestedModuleLoadException(innerException, ex);
 		}
 		catch
 		{
-			rx(innerException, null);
+			ThrowNestedModuleLoadException(innerException, null);
 		}
 	}
 
@@ -939,7 +940,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void mw(CrtImplementationDetails.LanguageSupport* t) {
+	internal unsafe static void LoadModule(CrtImplementationDetails.LanguageSupport* t) {
 		bool initialized = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
@@ -952,33 +953,33 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref dm);
+				Interlocked.Increment(ref DomainCount);
 				initialized = true;
 			}
-			mq(t);
+			InitializeModule(t);
 		}
 		catch (Exception ex)
 		{
 			if (initialized)
-				mv(t, ex);
+				CleanupFailedLoad(t, ex);
 			// After undoing the count, the stored message and the exception are handed to the
 			// native failure routine.
-			rv(GetGcroot((GcrootString*) t), ex);
+			ThrowModuleLoadException(GetGcroot((GcrootString*) t), ex);
 		}
 		catch
 		{
 			if (initialized)
-				mv(t, null);
-			rv(GetGcroot((GcrootString*) t), (Exception) null);
+				CleanupFailedLoad(t, null);
+			ThrowModuleLoadException(GetGcroot((GcrootString*) t), (Exception) null);
 		}
 	}
 
-	internal unsafe static CrtImplementationDetails.LanguageSupport* mx(CrtImplementationDetails.LanguageSupport* t) {
+	internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* t) {
 		ConstructGcroot((GcrootString*) t);
 		return t;
 	}
 
-	internal unsafe static void my(CrtImplementationDetails.LanguageSupport* t) {
+	internal unsafe static void DestructLanguageSupport(CrtImplementationDetails.LanguageSupport* t) {
 		DestructGcroot((GcrootString*) t);
 	}
 
@@ -1017,37 +1018,37 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Makes the at-exit lock: a handle to a new object, kept in du.
+	/// Makes the at-exit lock: a handle to a new object, kept in AtExitLock.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static void ne() {
-		fixed (CrtImplementationDetails.LockHandle* lockHandle = &du)
+	internal unsafe static void ConstructAtExitLock() {
+		fixed (CrtImplementationDetails.LockHandle* lockHandle = &AtExitLock)
 			*(int*)lockHandle = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new object())).ToPointer();
 	}
 
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool nf() {
-		fixed (CrtImplementationDetails.LockHandle* lockHandle = &du)
+	internal unsafe static bool IsAtExitLockValid() {
+		fixed (CrtImplementationDetails.LockHandle* lockHandle = &AtExitLock)
 		{
-			ValueType handle = nn(lockHandle);
+			ValueType handle = GetAtExitLockHandle(lockHandle);
 			return handle != null && ((GCHandle)handle).IsAllocated;
 		}
 	}
 
-	internal unsafe static void ng() {
-		delegate*<void> oneArg = &nh;
+	internal unsafe static void RegisterAtExitLockRelease() {
+		delegate*<void> oneArg = &ReleaseAtExitLock;
 		_atexit_m_appdomain(oneArg);
 	}
 
 	/// <summary>
-	/// Frees the at-exit lock and clears du.
+	/// Frees the at-exit lock and clears AtExitLock.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static void nh() {
-		fixed (CrtImplementationDetails.LockHandle* lockHandle = &du)
+	internal unsafe static void ReleaseAtExitLock() {
+		fixed (CrtImplementationDetails.LockHandle* lockHandle = &AtExitLock)
 		{
-			((GCHandle)nn(lockHandle)).Free();
+			((GCHandle)GetAtExitLockHandle(lockHandle)).Free();
 			*(int*)lockHandle = 0;
 		}
 	}
@@ -1056,7 +1057,7 @@ internal partial class Module1
 	/// Runs an encoded exit list once, the last added first, then frees it and leaves both ends at
 	/// the encoded null, so that a second run does nothing.
 	/// </summary>
-	internal unsafe static void ni(ref void** onexitbegin, ref void** onexitend) {
+	internal unsafe static void RunExitList(ref void** onexitbegin, ref void** onexitend) {
 		void** begin = (void**)_decode_pointer(onexitbegin);
 		void** end = (void**)_decode_pointer(onexitend);
 		if (begin == null)
@@ -1070,23 +1071,23 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool nk() {
-		if (!nf())
+	internal static bool EnsureAtExitLock() {
+		if (!IsAtExitLockValid())
 		{
-			ne();
+			ConstructAtExitLock();
 		}
-		return nf();
+		return IsAtExitLockValid();
 	}
 
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m() {
 		bool flag = true;
 		int result = 0;
-		if (nk() == flag) {
+		if (EnsureAtExitLock() == flag) {
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			dx = (void**)_encode_pointer(intPtr.ToPointer());
-			dy = dx;
-			dw = 32u;
+			__onexitbegin_m = (void**)_encode_pointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -1095,7 +1096,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain() {
 		bool flag = true;
-		if (nk() == flag) {
+		if (EnsureAtExitLock() == flag) {
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_app_domain = (void**)_encode_pointer(intPtr.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
@@ -1120,15 +1121,15 @@ internal partial class Module1
 	}
 
 	internal unsafe static void _app_exit_callback() {
-		ni(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+		RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
 	}
 
 	internal unsafe static void _exit_callback() {
-		ni(ref dx, ref dy);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m);
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static ValueType nn(CrtImplementationDetails.LockHandle* t) {
+	internal unsafe static ValueType GetAtExitLockHandle(CrtImplementationDetails.LockHandle* t) {
 		uint num = *(uint*)t;
 		if (num != 0)
 		{
@@ -1139,7 +1140,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static ModuleHandle np() {
+	internal static ModuleHandle GetThisModuleHandle() {
 		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
@@ -1148,8 +1149,8 @@ internal partial class Module1
 	/// the callable address.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static delegate*<void*> nq(delegate*<void*> methodToken) {
-		ModuleHandle moduleHandle = np();
+	internal unsafe static delegate*<void*> ResolveMethod(delegate*<void*> methodToken) {
+		ModuleHandle moduleHandle = GetThisModuleHandle();
 		RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)(uint)methodToken);
 		IntPtr functionPointer = methodHandle.GetFunctionPointer();
 		return (delegate*<void*>)functionPointer.ToPointer();

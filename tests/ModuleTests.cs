@@ -9,26 +9,26 @@ using Xunit;
 public unsafe class ModuleTests : IDisposable
 {
 	static readonly List<int> calls = new List<int>();
-	readonly int db = Module1.db, dm = Module1.dm;
-	readonly bool dj = Module1.dj, dl = Module1.dl, dq = Module1.dq;
+	readonly int initialized = Module1.Initialized, domainCount = Module1.DomainCount;
+	readonly bool initializedPerProcess = Module1.InitializedPerProcess, initializedNative = Module1.InitializedNative, nativeStartedByModule = Module1.NativeStartedByModule;
 	readonly __enative_startup_state state = Module1.__native_startup_state;
-	readonly void** begin = Module1.__onexitbegin_app_domain, end = Module1.__onexitend_app_domain, dx = Module1.dx, dy = Module1.dy;
-	readonly uint size = Module1.__exit_list_size_app_domain, dw = Module1.dw;
+	readonly void** begin = Module1.__onexitbegin_app_domain, end = Module1.__onexitend_app_domain, processBegin = Module1.__onexitbegin_m, processEnd = Module1.__onexitend_m;
+	readonly uint size = Module1.__exit_list_size_app_domain, processSize = Module1.__exit_list_size;
 
 	public void Dispose() {
-		Module1.db = db;
-		Module1.dm = dm;
-		Module1.cr = 0;
-		Module1.dj = dj;
-		Module1.dl = dl;
-		Module1.dq = dq;
+		Module1.Initialized = initialized;
+		Module1.DomainCount = domainCount;
+		Module1.Uninitialized = 0;
+		Module1.InitializedPerProcess = initializedPerProcess;
+		Module1.InitializedNative = initializedNative;
+		Module1.NativeStartedByModule = nativeStartedByModule;
 		Module1.__native_startup_state = state;
 		Module1.__onexitbegin_app_domain = begin;
 		Module1.__onexitend_app_domain = end;
 		Module1.__exit_list_size_app_domain = size;
-		Module1.dx = dx;
-		Module1.dy = dy;
-		Module1.dw = dw;
+		Module1.__onexitbegin_m = processBegin;
+		Module1.__onexitend_m = processEnd;
+		Module1.__exit_list_size = processSize;
 	}
 
 	static void First() {
@@ -45,14 +45,14 @@ public unsafe class ModuleTests : IDisposable
 
 	[Fact]
 	public void FirstUseStartsTheModule() {
-		Assert.Equal(1, Module1.db);
-		Assert.True(Module1.dj);
-		Assert.True(Module1.dl);
-		Assert.True(Module1.nf());
+		Assert.Equal(1, Module1.Initialized);
+		Assert.True(Module1.InitializedPerProcess);
+		Assert.True(Module1.InitializedNative);
+		Assert.True(Module1.IsAtExitLockValid());
 		void** first = (void**)Module1._decode_pointer(begin);
 		Assert.Equal(1, (void**)Module1._decode_pointer(end) - first);
-		delegate*<void> nh = &Module1.nh;
-		Assert.Equal((IntPtr)nh, (IntPtr)Module1._decode_pointer(*first));
+		delegate*<void> release = &Module1.ReleaseAtExitLock;
+		Assert.Equal((IntPtr)release, (IntPtr)Module1._decode_pointer(*first));
 	}
 
 	[Fact]
@@ -75,25 +75,25 @@ public unsafe class ModuleTests : IDisposable
 		Module1._initatexit_m();
 		Module1._initatexit_app_domain();
 		Module1._atexit_m_appdomain(&First);
-		Module1.db = 0;
-		Module1.mu(null, EventArgs.Empty);
+		Module1.Initialized = 0;
+		Module1.DomainUnload(null, EventArgs.Empty);
 		Assert.Empty(calls);
-		Module1.db = 1;
-		Module1.mu(null, EventArgs.Empty);
-		Module1.mu(null, EventArgs.Empty);
+		Module1.Initialized = 1;
+		Module1.DomainUnload(null, EventArgs.Empty);
+		Module1.DomainUnload(null, EventArgs.Empty);
 		Assert.Equal(new[] { 1 }, calls);
-		Assert.False(Module1.dj || Module1.dl);
+		Assert.False(Module1.InitializedPerProcess || Module1.InitializedNative);
 	}
 
 	[Fact]
 	public void FailedLoadUndoesItsCountAndReportsTheCleanupFailureWithTheOriginal() {
-		Module1.dm = 2;
+		Module1.DomainCount = 2;
 		Module1._initatexit_app_domain();
 		Module1._atexit_m_appdomain(&Failing);
 		Exception original = new Exception("load failed");
-		Exception reported = Assert.Throws<InvalidOperationException>(() => Module1.mv(null, original));
+		Exception reported = Assert.Throws<InvalidOperationException>(() => Module1.CleanupFailedLoad(null, original));
 		Assert.Same(original, reported.InnerException);
 		Assert.Contains("cleanup failed", reported.Message);
-		Assert.Equal(1, Module1.dm);
+		Assert.Equal(1, Module1.DomainCount);
 	}
 }
