@@ -27,17 +27,17 @@ internal static class Host
 		IntPtr address = Marshal.StringToHGlobalAnsi(args[0]);
 		IntPtr user = Marshal.StringToHGlobalAnsi(args[2]);
 		IntPtr password = Marshal.StringToHGlobalAnsi(args[3]);
-		Module1.px(client, (sbyte*)address, int.Parse(args[1]), (sbyte*)user, (sbyte*)password, 5000);
-		Module1.qh(client);
-		Console.WriteLine("address query (qc): {0}", Module1.qc(client));
-		Console.WriteLine("PTZ capability (qe): {0}", Module1.qe(client));
+		Module1.ConstructCqhVivotekHttpClient(client, (sbyte*)address, int.Parse(args[1]), (sbyte*)user, (sbyte*)password, 5000);
+		Module1.EnableUnsafeHeaderParsing(client);
+		Console.WriteLine("address query (CheckConnection): {0}", Module1.CheckConnection(client));
+		Console.WriteLine("PTZ capability (IsPtzEnabled): {0}", Module1.IsPtzEnabled(client));
 		for (int stream = 0; stream < 2; stream++)
 		{
 			int width = 0, height = 0;
-			bool known = Module1.qi(client, stream, &width, &height);
-			Console.WriteLine("stream {0} resolution (qi): {1}, {2}x{3}", stream, known, width, height);
+			bool known = Module1.GetStreamResolution(client, stream, &width, &height);
+			Console.WriteLine("stream {0} resolution (GetStreamResolution): {1}, {2}x{3}", stream, known, width, height);
 		}
-		Console.WriteLine("RTSP port (qk): {0}", Module1.qk(client));
+		Console.WriteLine("RTSP port (GetRtspPort): {0}", Module1.GetRtspPort(client));
 
 		Marshal.FreeHGlobal(password);
 		Marshal.FreeHGlobal(user);

@@ -1339,7 +1339,7 @@ internal partial class Module1
 	/// The CqhVivotekHttpClient constructor: stores the camera's port, address, user name,
 	/// password and timeout in milliseconds where the requests read them.
 	/// </summary>
-	internal unsafe static CqhVivotekHttpClient* px(CqhVivotekHttpClient* t, sbyte* pIPAddress, int nPort, sbyte* pUserName, sbyte* pPassword, int nTimeout) {
+	internal unsafe static CqhVivotekHttpClient* ConstructCqhVivotekHttpClient(CqhVivotekHttpClient* t, sbyte* pIPAddress, int nPort, sbyte* pUserName, sbyte* pPassword, int nTimeout) {
 		*(int*)((nint)t + 4) = nPort;
 		strcpy_s((sbyte*)((nint)t + 8), 16u, pIPAddress);
 		strcpy_s((sbyte*)((nint)t + 24), 256u, pUserName);
@@ -1353,7 +1353,7 @@ internal partial class Module1
 	/// throws; the exception text goes to the debug log rather than to the caller, so callers must
 	/// check for null.
 	/// </summary>
-	internal unsafe static HttpWebResponse py(CqhVivotekHttpClient* t, string sCommand, s_DebugEntity* pDebugEntity) {
+	internal unsafe static HttpWebResponse GetHttpWebResponse(CqhVivotekHttpClient* t, string sCommand, s_DebugEntity* pDebugEntity) {
 		HttpWebResponse result = null;
 		string text = string.Format("Http://{0}:{1}/{2}", new string((sbyte*)((nint)t + 8)), (uint)(*(int*)((nint)t + 4)), sCommand);
 		HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text);
@@ -1364,7 +1364,7 @@ internal partial class Module1
 		httpWebRequest.KeepAlive = true;
 		// Credentials are attached only when both user name and password are non-empty; otherwise
 		// the request goes out anonymous.
-		if (pz(t))
+		if (HasCredentials(t))
 		{
 			CredentialCache credentialCache = new CredentialCache();
 			NetworkCredential credentials = new NetworkCredential(new string((sbyte*)((nint)t + 24)), new string((sbyte*)((nint)t + 280)));
@@ -1381,13 +1381,13 @@ internal partial class Module1
 		}
 		catch (Exception ex)
 		{
-			qa(t, "CqhVivotekHttpClient::GetHttpWebResponse", ex.Message, pDebugEntity);
+			WriteDebugLog(t, "CqhVivotekHttpClient::GetHttpWebResponse", ex.Message, pDebugEntity);
 			return null;
 		}
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool pz(CqhVivotekHttpClient* t) {
+	internal unsafe static bool HasCredentials(CqhVivotekHttpClient* t) {
 		string text = new string((sbyte*)((nint)t + 24));
 		string text2 = new string((sbyte*)((nint)t + 280));
 		if (text != "" && text2 != "")
@@ -1400,7 +1400,7 @@ internal partial class Module1
 	/// <summary>
 	/// The debug log.
 	/// </summary>
-	internal unsafe static void qa(CqhVivotekHttpClient* t, string sFunction, string sMessage, s_DebugEntity* pDebugEntity) {
+	internal unsafe static void WriteDebugLog(CqhVivotekHttpClient* t, string sFunction, string sMessage, s_DebugEntity* pDebugEntity) {
 		Trace.WriteLine(sFunction + ": " + sMessage);
 	}
 
@@ -1409,10 +1409,10 @@ internal partial class Module1
 	/// sValue. The response, its stream and the reader are closed and their holders freed on every
 	/// path.
 	/// </summary>
-	internal unsafe static e_QSR_RESULT qb(CqhVivotekHttpClient* t, string sCommand, ref string sValue, int nRetries, [MarshalAs(UnmanagedType.U1)] bool bTracing) {
+	internal unsafe static e_QSR_RESULT SendCommand(CqhVivotekHttpClient* t, string sCommand, ref string sValue, int nRetries, [MarshalAs(UnmanagedType.U1)] bool bTracing) {
 		for (int i = 0; i <= nRetries; i++)
 		{
-			HttpWebResponse response = py(t, sCommand, null);
+			HttpWebResponse response = GetHttpWebResponse(t, sCommand, null);
 			if (response == null)
 				continue;
 			GcrootHttpWebResponse responseHolder;
@@ -1437,7 +1437,7 @@ internal partial class Module1
 				DestructGcroot(&responseHolder);
 			}
 			if (bTracing)
-				qa(t, sCommand, sValue, null);
+				WriteDebugLog(t, sCommand, sValue, null);
 			return e_QSR_RESULT.QSR_RESULT_OK;
 		}
 		return e_QSR_RESULT.QSR_RESULT_ERROR;
@@ -1447,10 +1447,10 @@ internal partial class Module1
 	/// Checks that the camera answers the address query; an empty reply counts as an error even
 	/// when the request itself succeeded.
 	/// </summary>
-	internal unsafe static e_QSR_RESULT qc(CqhVivotekHttpClient* t) {
+	internal unsafe static e_QSR_RESULT CheckConnection(CqhVivotekHttpClient* t) {
 		string value = null;
 		string sCommand = "cgi-bin/admin/getparam.cgi?network_ipaddress";
-		e_QSR_RESULT eQSR_RESULT = qb(t, sCommand, ref value, 0, false);
+		e_QSR_RESULT eQSR_RESULT = SendCommand(t, sCommand, ref value, 0, false);
 		// Any result other than the zero result is passed straight back to the caller.
 		if (eQSR_RESULT != 0)
 		{
@@ -1460,10 +1460,10 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qe(CqhVivotekHttpClient* t) {
+	internal unsafe static bool IsPtzEnabled(CqhVivotekHttpClient* t) {
 		string value = null;
 		string sCommand = "cgi-bin/admin/getparam.cgi?capability_ptzenabled";
-		if (qb(t, sCommand, ref value, 0, false) != 0)
+		if (SendCommand(t, sCommand, ref value, 0, false) != 0)
 		{
 			return false;
 		}
@@ -1484,7 +1484,7 @@ internal partial class Module1
 	/// type, section object or field) makes it return quietly and leave parsing unchanged, so
 	/// callers can't tell whether the switch took effect.
 	/// </summary>
-	internal unsafe static void qh(CqhVivotekHttpClient* t) {
+	internal unsafe static void EnableUnsafeHeaderParsing(CqhVivotekHttpClient* t) {
 		Assembly assembly = Assembly.GetAssembly(typeof(SettingsSection));
 		if (assembly == null)
 		{
@@ -1511,10 +1511,10 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qi(CqhVivotekHttpClient* t, int iStream, int* nWidth, int* nHeight) {
+	internal unsafe static bool GetStreamResolution(CqhVivotekHttpClient* t, int iStream, int* nWidth, int* nHeight) {
 		string value = null;
 		string sCommand = string.Format("cgi-bin/admin/getparam.cgi?videoin_c0_s{0}_resolution", iStream);
-		if (qb(t, sCommand, ref value, 0, false) != 0)
+		if (SendCommand(t, sCommand, ref value, 0, false) != 0)
 		{
 			return false;
 		}
@@ -1543,10 +1543,10 @@ internal partial class Module1
 	/// Returns the streaming port from a reply shaped name='value', or 0 when the query fails, the
 	/// reply is empty or the shape differs, so 0 means "unknown".
 	/// </summary>
-	internal unsafe static int qk(CqhVivotekHttpClient* t) {
+	internal unsafe static int GetRtspPort(CqhVivotekHttpClient* t) {
 		string value = null;
 		string sCommand = "cgi-bin/admin/getparam.cgi?network_rtsp_port";
-		if (qb(t, sCommand, ref value, 0, false) != 0)
+		if (SendCommand(t, sCommand, ref value, 0, false) != 0)
 		{
 			return 0;
 		}
