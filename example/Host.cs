@@ -18,9 +18,9 @@ internal static class Host
 
 		CqhVivotekCamera* camera = (CqhVivotekCamera*)Marshal.AllocHGlobal(sizeof(CqhVivotekCamera));
 		Marshal.Copy(new byte[sizeof(CqhVivotekCamera)], 0, (IntPtr)camera, sizeof(CqhVivotekCamera));
-		Module1.pt(camera, e_QSR_RESULT.QSR_RESULT_OK, 7, null);
+		Module1.StartCameraReply(camera, e_QSR_RESULT.QSR_RESULT_OK, 7, null);
 		Console.WriteLine("after start: started {0}, tick {1}", *(sbyte*)((nint)camera + 584), *(long*)((nint)camera + 576));
-		Module1.pu(camera, e_QSR_RESULT.QSR_RESULT_OK, 8);
+		Module1.StopCameraReply(camera, e_QSR_RESULT.QSR_RESULT_OK, 8);
 		Console.WriteLine("after stop: started {0}", *(sbyte*)((nint)camera + 584));
 
 		CqhVivotekHttpClient* client = (CqhVivotekHttpClient*)Marshal.AllocHGlobal(sizeof(CqhVivotekHttpClient));

@@ -220,7 +220,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[DllImport("qshlp.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	public unsafe extern static CqhHardware* sc(CqhHardware* p0);
+	public unsafe extern static CqhHardware* ConstructCqhHardware(CqhHardware* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -557,12 +557,12 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[DllImport("qshlp.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	public unsafe extern static void uo(CqhCamera* p0, e_QSR_RESULT eResult, uint nContextID, s_QSD_MoreInfoStartCamera* pMoreInfo);
+	public unsafe extern static void StartCameraReply(CqhCamera* p0, e_QSR_RESULT eResult, uint nContextID, s_QSD_MoreInfoStartCamera* pMoreInfo);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[DllImport("qshlp.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	public unsafe extern static void up(CqhCamera* p0, e_QSR_RESULT eResult, uint nContextID);
+	public unsafe extern static void StopCameraReply(CqhCamera* p0, e_QSR_RESULT eResult, uint nContextID);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -1203,8 +1203,8 @@ internal partial class Module1
 	/// <summary>
 	/// The CqhVivotek constructor: runs the CqhHardware base constructor on the object.
 	/// </summary>
-	internal unsafe static CqhVivotek* oh(CqhVivotek* t) {
-		sc((CqhHardware*)t);
+	internal unsafe static CqhVivotek* ConstructCqhVivotek(CqhVivotek* t) {
+		ConstructCqhHardware((CqhHardware*)t);
 		return t;
 	}
 
@@ -1221,7 +1221,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				ptr2 = oh(ptr);
+				ptr2 = ConstructCqhVivotek(ptr);
 			}
 			else
 			{
@@ -1310,7 +1310,7 @@ internal partial class Module1
 	/// <summary>
 	/// Stores the current tick count at offset 576, the same field the start handler sets.
 	/// </summary>
-	internal unsafe static void ps(CqhVivotekCamera* t) {
+	internal unsafe static void UpdateTickCount(CqhVivotekCamera* t) {
 		*(long*)((nint)t + 576) = (long)QSR_GetTickCount();
 	}
 
@@ -1318,21 +1318,21 @@ internal partial class Module1
 	/// On a successful start, records the tick count at offset 576 and sets the started flag at
 	/// offset 584 before the base handler runs, so the base sees the camera as started.
 	/// </summary>
-	internal unsafe static void pt(CqhVivotekCamera* t, e_QSR_RESULT eResult, uint nContextID, s_QSD_MoreInfoStartCamera* pMoreInfo) {
+	internal unsafe static void StartCameraReply(CqhVivotekCamera* t, e_QSR_RESULT eResult, uint nContextID, s_QSD_MoreInfoStartCamera* pMoreInfo) {
 		if (eResult == e_QSR_RESULT.QSR_RESULT_OK)
 		{
 			*(long*)((nint)t + 576) = (long)QSR_GetTickCount();
 			*(sbyte*)((nint)t + 584) = 1;
 		}
-		uo((CqhCamera*)t, eResult, nContextID, pMoreInfo);
+		StartCameraReply((CqhCamera*)t, eResult, nContextID, pMoreInfo);
 	}
 
 	/// <summary>
 	/// Clears the started flag whatever the result, then forwards to the base handler.
 	/// </summary>
-	internal unsafe static void pu(CqhVivotekCamera* t, e_QSR_RESULT eResult, uint nContextID) {
+	internal unsafe static void StopCameraReply(CqhVivotekCamera* t, e_QSR_RESULT eResult, uint nContextID) {
 		*(sbyte*)((nint)t + 584) = 0;
-		up((CqhCamera*)t, eResult, nContextID);
+		StopCameraReply((CqhCamera*)t, eResult, nContextID);
 	}
 
 	/// <summary>
@@ -1566,7 +1566,7 @@ internal partial class Module1
 	/// Maps a frame size to a size code. For example 640x480 gives 128, 640x240 gives 129, 320x240
 	/// gives 130, and anything smaller than 320x240 gives 131.
 	/// </summary>
-	internal unsafe static byte qp(CqhVivotekMJpegCamera* t, ushort nWidth, ushort nHeight) {
+	internal unsafe static byte GetFrameSizeCode(CqhVivotekMJpegCamera* t, ushort nWidth, ushort nHeight) {
 		// A width of 640 or more with a height under 240 falls through to the lower checks and
 		// ends up as 131.
 		if (nWidth >= 640)

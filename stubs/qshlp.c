@@ -16,18 +16,18 @@ unsigned long long QSR_GetTickCount(void)
 	return (unsigned long long)now.tv_sec * 1000 + now.tv_nsec / 1000000;
 }
 
-void *sc(void *hardware)
+void *ConstructCqhHardware(void *hardware)
 {
 	return hardware;
 }
 
-void uo(void *camera, int result, unsigned int context, void *more_info)
+void StartCameraReply(void *camera, int result, unsigned int context, void *more_info)
 {
 	printf("camera start reply: result %d, context %u\n", result, context);
 	fflush(stdout);
 }
 
-void up(void *camera, int result, unsigned int context)
+void StopCameraReply(void *camera, int result, unsigned int context)
 {
 	printf("camera stop reply: result %d, context %u\n", result, context);
 	fflush(stdout);

@@ -21,16 +21,16 @@ public unsafe class DriverTests
 		long* tick = (long*)((nint)camera + 576);
 		long before = (long)Module1.QSR_GetTickCount();
 
-		Module1.pt(camera, e_QSR_RESULT.QSR_RESULT_ERROR, 1, null);
+		Module1.StartCameraReply(camera, e_QSR_RESULT.QSR_RESULT_ERROR, 1, null);
 		Assert.Equal(0, *started);
 		Assert.Equal(0, *tick);
-		Module1.pt(camera, e_QSR_RESULT.QSR_RESULT_OK, 2, null);
+		Module1.StartCameraReply(camera, e_QSR_RESULT.QSR_RESULT_OK, 2, null);
 		Assert.Equal(1, *started);
 		Assert.InRange(*tick, before, (long)Module1.QSR_GetTickCount());
-		Module1.pu(camera, e_QSR_RESULT.QSR_RESULT_OK, 3);
+		Module1.StopCameraReply(camera, e_QSR_RESULT.QSR_RESULT_OK, 3);
 		Assert.Equal(0, *started);
 		*tick = 0;
-		Module1.ps(camera);
+		Module1.UpdateTickCount(camera);
 		Assert.InRange(*tick, Math.Max(before, 1), (long)Module1.QSR_GetTickCount());
 		Marshal.FreeHGlobal((IntPtr)camera);
 	}

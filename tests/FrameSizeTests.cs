@@ -9,6 +9,6 @@ public class FrameSizeTests
 	[InlineData(319, 240, 131)]
 	[InlineData(800, 200, 131)]
 	public unsafe void MJpegFrameSizeCode(int width, int height, int code) {
-		Assert.Equal(code, Module1.qp(null, (ushort)width, (ushort)height));
+		Assert.Equal(code, Module1.GetFrameSizeCode(null, (ushort)width, (ushort)height));
 	}
 }
