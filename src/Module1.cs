@@ -752,7 +752,7 @@ internal partial class Module1
 
 	internal unsafe static int DoNothing(void* cookie)
 	{
-		GC.KeepAlive((object)int.MaxValue);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -989,9 +989,8 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	internal unsafe static GcrootString* ConstructGcroot(GcrootString* t) {
-		IntPtr zero = IntPtr.Zero;
-		zero = (IntPtr)GCHandle.Alloc(null);
-		*(int*)t = (int)zero.ToPointer();
+		IntPtr handle = (IntPtr)GCHandle.Alloc(null);
+		*(int*)t = (int)handle.ToPointer();
 		return t;
 	}
 
@@ -1037,8 +1036,7 @@ internal partial class Module1
 	}
 
 	internal unsafe static void RegisterAtExitLockRelease() {
-		delegate*<void> oneArg = &ReleaseAtExitLock;
-		_atexit_m_appdomain(oneArg);
+		_atexit_m_appdomain(&ReleaseAtExitLock);
 	}
 
 	/// <summary>
@@ -1081,9 +1079,8 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m() {
-		bool flag = true;
 		int result = 0;
-		if (EnsureAtExitLock() == flag) {
+		if (EnsureAtExitLock()) {
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_m = (void**)_encode_pointer(intPtr.ToPointer());
 			__onexitend_m = __onexitbegin_m;
@@ -1095,8 +1092,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain() {
-		bool flag = true;
-		if (EnsureAtExitLock() == flag) {
+		if (EnsureAtExitLock()) {
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_app_domain = (void**)_encode_pointer(intPtr.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
@@ -1354,7 +1350,6 @@ internal partial class Module1
 	/// check for null.
 	/// </summary>
 	internal unsafe static HttpWebResponse GetHttpWebResponse(CqhVivotekHttpClient* t, string sCommand, s_DebugEntity* pDebugEntity) {
-		HttpWebResponse result = null;
 		string text = string.Format("Http://{0}:{1}/{2}", new string((sbyte*)((nint)t + 8)), (uint)(*(int*)((nint)t + 4)), sCommand);
 		HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text);
 		httpWebRequest.Method = "GET";
@@ -1376,8 +1371,7 @@ internal partial class Module1
 		}
 		try
 		{
-			result = (HttpWebResponse)httpWebRequest.GetResponse();
-			return result;
+			return (HttpWebResponse)httpWebRequest.GetResponse();
 		}
 		catch (Exception ex)
 		{
@@ -1450,11 +1444,11 @@ internal partial class Module1
 	internal unsafe static e_QSR_RESULT CheckConnection(CqhVivotekHttpClient* t) {
 		string value = null;
 		string sCommand = "cgi-bin/admin/getparam.cgi?network_ipaddress";
-		e_QSR_RESULT eQSR_RESULT = SendCommand(t, sCommand, ref value, 0, false);
-		// Any result other than the zero result is passed straight back to the caller.
-		if (eQSR_RESULT != 0)
+		e_QSR_RESULT result = SendCommand(t, sCommand, ref value, 0, false);
+		// Any result other than OK is passed straight back to the caller.
+		if (result != e_QSR_RESULT.QSR_RESULT_OK)
 		{
-			return eQSR_RESULT;
+			return result;
 		}
 		return string.IsNullOrEmpty(value) ? e_QSR_RESULT.QSR_RESULT_ERROR : e_QSR_RESULT.QSR_RESULT_OK;
 	}
@@ -1463,7 +1457,7 @@ internal partial class Module1
 	internal unsafe static bool IsPtzEnabled(CqhVivotekHttpClient* t) {
 		string value = null;
 		string sCommand = "cgi-bin/admin/getparam.cgi?capability_ptzenabled";
-		if (SendCommand(t, sCommand, ref value, 0, false) != 0)
+		if (SendCommand(t, sCommand, ref value, 0, false) != e_QSR_RESULT.QSR_RESULT_OK)
 		{
 			return false;
 		}
@@ -1514,7 +1508,7 @@ internal partial class Module1
 	internal unsafe static bool GetStreamResolution(CqhVivotekHttpClient* t, int iStream, int* nWidth, int* nHeight) {
 		string value = null;
 		string sCommand = string.Format("cgi-bin/admin/getparam.cgi?videoin_c0_s{0}_resolution", iStream);
-		if (SendCommand(t, sCommand, ref value, 0, false) != 0)
+		if (SendCommand(t, sCommand, ref value, 0, false) != e_QSR_RESULT.QSR_RESULT_OK)
 		{
 			return false;
 		}
@@ -1546,7 +1540,7 @@ internal partial class Module1
 	internal unsafe static int GetRtspPort(CqhVivotekHttpClient* t) {
 		string value = null;
 		string sCommand = "cgi-bin/admin/getparam.cgi?network_rtsp_port";
-		if (SendCommand(t, sCommand, ref value, 0, false) != 0)
+		if (SendCommand(t, sCommand, ref value, 0, false) != e_QSR_RESULT.QSR_RESULT_OK)
 		{
 			return 0;
 		}
